@@ -286,26 +286,24 @@ namespace PunchingMistake
                                     boxModel.Des = assemblyModel.Des;
                                     boxBLL.AddInfo(boxModel);
 
-                                    // Only the first code of each label pair (for example
-                                    // 1230002601, not 1230003122) has a packing-list branch. For
-                                    // any other code, the part-label template and printer loaded
-                                    // earlier stay in place for this print.
-                                    if (NewPartNo == "1230002601")
+                                    // Each code of a label pair (for example 1230002601 or
+                                    // 1230003122) loads the packing-list template and printer.
+                                    if (NewPartNo == "1230002601" || NewPartNo == "1230003122")
                                     {
                                         report.LoadFromFile(@"D:\X247 左侧前门板装箱单.grf");
                                         report.Printer.PrinterName = System.Configuration.ConfigurationManager.AppSettings["Printer1"].ToString();
                                     }
-                                    if (NewPartNo == "1230002604")
+                                    if (NewPartNo == "1230002604" || NewPartNo == "1230003130")
                                     {
                                         report.LoadFromFile(@"D:\X247 左侧后门板装箱单.grf");
                                         report.Printer.PrinterName = System.Configuration.ConfigurationManager.AppSettings["Printer2"].ToString();
                                     }
-                                    if (NewPartNo == "1230002602")
+                                    if (NewPartNo == "1230002602" || NewPartNo == "1230003126")
                                     {
                                         report.LoadFromFile(@"D:\X247 右侧前门板装箱单.grf");
                                         report.Printer.PrinterName = System.Configuration.ConfigurationManager.AppSettings["Printer1"].ToString();
                                     }
-                                    if (NewPartNo == "1230002605")
+                                    if (NewPartNo == "1230002605" || NewPartNo == "1230003134")
                                     {
                                         report.LoadFromFile(@"D:\X247 右侧后门板装箱单.grf");
                                         report.Printer.PrinterName = System.Configuration.ConfigurationManager.AppSettings["Printer2"].ToString();

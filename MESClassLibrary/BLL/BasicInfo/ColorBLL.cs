@@ -1,0 +1,6 @@
+namespace MESClassLibrary.BLL.BasicInfo
+{
+    public class ColorBLL
+    {
+    }
+}
