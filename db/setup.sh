@@ -11,4 +11,4 @@ su postgres -c "psql -tAc \"select 1 from pg_roles where rolname = 'punching'\""
     su postgres -c "psql -c \"create role punching login password 'punching'\""
 su postgres -c "psql -tAc \"select 1 from pg_database where datname = 'punching'\"" | grep -q 1 ||
     su postgres -c "createdb -O punching punching"
-PGPASSWORD=punching psql -h 127.0.0.1 -U punching -d punching -q -v ON_ERROR_STOP=1 -f schema.sql
+PGPASSWORD=punching PGOPTIONS="--client-min-messages=warning" psql -h 127.0.0.1 -U punching -d punching -q -v ON_ERROR_STOP=1 -f schema.sql
