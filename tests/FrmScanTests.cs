@@ -60,11 +60,6 @@ namespace PunchingMistake.Tests
             Call("textBox2_KeyDown", new KeyEventArgs(Keys.Enter));
         }
 
-        private static DataTable Rows(string sql)
-        {
-            return SqlHelper.ExecuteDataTable(sql);
-        }
-
         [Fact]
         public void Start_EnablesDeviceEntryOnly()
         {
@@ -87,7 +82,7 @@ namespace PunchingMistake.Tests
         {
             Scan("DEV01", "1230002601ABCDEFGHIJ");
 
-            DataTable dt = Rows("select * from Assembly247");
+            DataTable dt = SqlHelper.ExecuteDataTable("select * from Assembly247");
             Assert.Single(dt.Rows);
             Assert.Equal("A2477204606", dt.Rows[0]["PartNo"]);
             Assert.Equal("左前门板", dt.Rows[0]["PartName"]);
@@ -101,28 +96,28 @@ namespace PunchingMistake.Tests
             Assert.Equal("", Control<TextBox>("textBox1").Text);
             Assert.Equal("", Control<TextBox>("textBox2").Text);
             Assert.False(Control<TextBox>("textBox2").Enabled);
-            Assert.Empty(Rows("select * from Box247").Rows);
+            Assert.Empty(SqlHelper.ExecuteDataTable("select * from Box247").Rows);
         }
 
         [Fact]
         public void FullBox_SavesNumberedBoxAndPrintsPackingList()
         {
             Scan("DEV01", "1230003122ABCDEFGHIJ");
-            Assert.Empty(Rows("select * from Box247").Rows);
+            Assert.Empty(SqlHelper.ExecuteDataTable("select * from Box247").Rows);
             Scan("DEV01", "1230003122ABCDEFGHIK");
 
-            DataTable box = Rows("select * from Box247");
+            DataTable box = SqlHelper.ExecuteDataTable("select * from Box247");
             Assert.Single(box.Rows);
             Assert.Equal("A2477204706." + batch + ".000001", box.Rows[0]["BoxNo"]);
             Assert.Equal(2, box.Rows[0]["BoxCount"]);
             Assert.Equal("右前门板", box.Rows[0]["PartName"]);
             Assert.Equal(true, box.Rows[0]["PrintFlag"]);
             Assert.EndsWith("print D:\\X247 左侧前门板装箱单.grf on Printer1" + Environment.NewLine, printed.ToString());
-            Assert.Empty(Rows("select * from Assembly247 where not BoxFlag").Rows);
+            Assert.Empty(SqlHelper.ExecuteDataTable("select * from Assembly247 where not BoxFlag").Rows);
 
             Scan("DEV01", "1230003122ABCDEFGHIL");
             Scan("DEV01", "1230003122ABCDEFGHIM");
-            Assert.Equal("A2477204706." + batch + ".000002", Rows("select BoxNo from Box247 order by BoxNo desc").Rows[0]["BoxNo"]);
+            Assert.Equal("A2477204706." + batch + ".000002", SqlHelper.ExecuteDataTable("select BoxNo from Box247 order by BoxNo desc").Rows[0]["BoxNo"]);
         }
 
         [Fact]
@@ -131,7 +126,7 @@ namespace PunchingMistake.Tests
             Scan("DEV01", "1230002580ABCDEFGHIJ");
 
             Assert.Single(Application.OpenForms.OfType<Form1>());
-            Assert.Empty(Rows("select * from Assembly247").Rows);
+            Assert.Empty(SqlHelper.ExecuteDataTable("select * from Assembly247").Rows);
             Assert.Equal("", printed.ToString());
         }
 
@@ -147,7 +142,7 @@ namespace PunchingMistake.Tests
             Control<TextBox>("textBox3").Text = "5";
             Call("button2_Click", EventArgs.Empty);
 
-            DataTable box = Rows("select * from Box247 where ID not like 'old%'");
+            DataTable box = SqlHelper.ExecuteDataTable("select * from Box247 where ID not like 'old%'");
             Assert.Single(box.Rows);
             Assert.Equal("A2477204606." + batch + ".000008", box.Rows[0]["BoxNo"]);
             Assert.Equal(5, box.Rows[0]["BoxCount"]);
@@ -161,7 +156,7 @@ namespace PunchingMistake.Tests
         {
             Scan("DEV01", "1230002601");
 
-            DataTable log = Rows("select * from LogErr");
+            DataTable log = SqlHelper.ExecuteDataTable("select * from LogErr");
             Assert.Single(log.Rows);
             Assert.Equal("textBox2_KeyDown", log.Rows[0]["MethodName"]);
             Assert.Equal("DEV01", Control<TextBox>("textBox1").Text);

@@ -10,7 +10,7 @@ namespace MESClassLibrary.BLL.Log
         /// </summary>
         public static void AddInfo(string info, MethodBase method)
         {
-            SqlHelper.ExecuteDataTable("insert into LogErr (Info, ClassName, MethodName, CreateTime) values (@Info, @ClassName, @MethodName, now())",
+            SqlHelper.ExecuteDataTable("insert into LogErr (Info, ClassName, MethodName) values (@Info, @ClassName, @MethodName)",
                 "@Info", info, "@ClassName", method.DeclaringType.FullName, "@MethodName", method.Name);
         }
     }

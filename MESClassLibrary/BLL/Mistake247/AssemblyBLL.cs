@@ -5,15 +5,15 @@ using MESClassLibrary.Model;
 namespace MESClassLibrary.BLL.Mistake247
 {
     /// <summary>
-    /// One row a scanned part: PrintFlag is set when its label has printed, BoxFlag when it has
-    /// gone into a box.
+    /// One row a scanned part: PrintFlag (false when added) is set when its label has printed,
+    /// BoxFlag (false when added) when it has gone into a box.
     /// </summary>
     public class AssemblyBLL
     {
         public void AddInfo(AssemblyModel md)
         {
-            SqlHelper.ExecuteDataTable("insert into Assembly247 (ID, PartNo, PartName, Des, BatchNo, PartType, Color, ColorNo, TapeBatchNo, Validity, ValidityDate, PrintFlag, BoxFlag, CreateTime) "
-                + "values (@ID, @PartNo, @PartName, @Des, @BatchNo, @PartType, @Color, @ColorNo, @TapeBatchNo, @Validity, @ValidityDate, false, false, now())",
+            SqlHelper.ExecuteDataTable("insert into Assembly247 (ID, PartNo, PartName, Des, BatchNo, PartType, Color, ColorNo, TapeBatchNo, Validity, ValidityDate) "
+                + "values (@ID, @PartNo, @PartName, @Des, @BatchNo, @PartType, @Color, @ColorNo, @TapeBatchNo, @Validity, @ValidityDate)",
                 "@ID", md.ID, "@PartNo", md.PartNo, "@PartName", md.PartName, "@Des", md.Des, "@BatchNo", md.BatchNo, "@PartType", md.PartType,
                 "@Color", md.Color, "@ColorNo", md.ColorNo, "@TapeBatchNo", md.TapeBatchNo, "@Validity", md.Validity, "@ValidityDate", md.ValidityDate);
         }

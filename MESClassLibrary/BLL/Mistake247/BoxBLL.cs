@@ -5,14 +5,14 @@ using MESClassLibrary.Model;
 namespace MESClassLibrary.BLL.Mistake247
 {
     /// <summary>
-    /// One row a box: PrintFlag is set when its packing list has printed.
+    /// One row a box: PrintFlag (false when added) is set when its packing list has printed.
     /// </summary>
     public class BoxBLL
     {
         public void AddInfo(BoxModel md)
         {
-            SqlHelper.ExecuteDataTable("insert into Box247 (ID, BoxNo, PartNo, PartName, BatchNo, Des, BoxCount, PrintFlag, CreateTime) "
-                + "values (@ID, @BoxNo, @PartNo, @PartName, @BatchNo, @Des, @BoxCount, false, now())",
+            SqlHelper.ExecuteDataTable("insert into Box247 (ID, BoxNo, PartNo, PartName, BatchNo, Des, BoxCount) "
+                + "values (@ID, @BoxNo, @PartNo, @PartName, @BatchNo, @Des, @BoxCount)",
                 "@ID", md.ID, "@BoxNo", md.BoxNo, "@PartNo", md.PartNo, "@PartName", md.PartName, "@BatchNo", md.BatchNo, "@Des", md.Des, "@BoxCount", md.BoxCount);
         }
 
