@@ -150,12 +150,12 @@ namespace PunchingMistake
                             assemblyModel.ID = Guid.NewGuid().ToString();
 
                             // The batch is the date as yyMMdd, so 2024-07-15 gives "240715". Box
-                            // numbering restarts under each new batch, because the lookup at 234
+                            // numbering restarts under each new batch, because the box lookup below
                             // filters on it.
                             assemblyModel.BatchNo = DateTime.Now.ToString("yyyy-MM-dd").Substring(2, 2) + DateTime.Now.ToString("yyyy-MM-dd").Substring(5, 2) + DateTime.Now.ToString("yyyy-MM-dd").Substring(8, 2);
                             // Each part number picks the part type, its label template and its
                             // printer. If none matches, no template is loaded, and PrinterName
-                            // stays at the value set at 77.
+                            // stays at the empty value set above.
                             if (NewPartNo == "1230002601" || NewPartNo == "1230003122")
                             {
                                 assemblyModel.PartType = "X247 左侧前门板";
@@ -249,7 +249,7 @@ namespace PunchingMistake
                             {
 
                                 // The box is full only when the stored count for this part equals
-                                // PackCount exactly. If the part lookup at 114 found no row,
+                                // PackCount exactly. If the part lookup above found no row,
                                 // iCount stays 0 and this test compares the sum against 0.
                                 if (Convert.ToInt32(dt_Sum.Rows[0]["sum"].ToString()) == iCount)
                                 {
