@@ -105,7 +105,7 @@ namespace PunchingMistake
                     string Deviceno = this.textBox1.Text.Trim();
                     // Only a non-empty match result lets the part continue. An empty result shows
                     // the match-failure message and keeps both inputs so they can be corrected.
-                    DataTable dt_MatchInfo = mistakeBLL.IsMath(this.textBox1.Text.Trim(), NewPartNo);
+                    DataTable dt_MatchInfo = mistakeBLL.IsMatch(this.textBox1.Text.Trim(), NewPartNo);
 
                     if (dt_MatchInfo != null && dt_MatchInfo.Rows.Count > 0)
                     {

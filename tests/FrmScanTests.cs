@@ -164,9 +164,9 @@ namespace PunchingMistake.Tests
         }
 
         [Fact]
-        public void IsMath_GivesNoRowForAnUnpairedDevice()
+        public void IsMatch_GivesNoRowForAnUnpairedDevice()
         {
-            Assert.Empty(new MistakeBLL().IsMath("DEV02", "1230002601").Rows);
+            Assert.Empty(new MistakeBLL().IsMatch("DEV02", "1230002601").Rows);
         }
     }
 }

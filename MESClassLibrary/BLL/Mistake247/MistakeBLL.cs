@@ -9,7 +9,7 @@ namespace MESClassLibrary.BLL.Mistake247
     /// </summary>
     public class MistakeBLL
     {
-        public DataTable IsMath(string deviceNo, string partNo)
+        public DataTable IsMatch(string deviceNo, string partNo)
         {
             return SqlHelper.ExecuteDataTable("select * from Mistake247 where DeviceNo = @DeviceNo and PartNo = @PartNo",
                 "@DeviceNo", deviceNo, "@PartNo", partNo);
