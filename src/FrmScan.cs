@@ -570,14 +570,14 @@ namespace PunchingMistake
                 boxBLL.AddInfo(boxModel);
 
 
-                // The box row is added before printing. UpdateInfo and UpdatePrintFlag1 run only
+                // The box row is added before printing. UpdateInfo and UpdatePrintFlag run only
                 // if Print returns normally.
                 report.Register("");
                 report.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["report"].ToString();
                 report.Print(false);
 
                 boxBLL.UpdateInfo(boxModel);
-                assemblyBLL.UpdatePrintFlag1(PartNo);
+                assemblyBLL.UpdatePrintFlag(PartNo);
 
 
 

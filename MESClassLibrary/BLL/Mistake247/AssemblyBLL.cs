@@ -30,10 +30,10 @@ namespace MESClassLibrary.BLL.Mistake247
 
         public void UpdatePrintFlag(AssemblyModel md)
         {
-            UpdatePrintFlag1(md.PartNo);
+            UpdatePrintFlag(md.PartNo);
         }
 
-        public void UpdatePrintFlag1(string partNo)
+        public void UpdatePrintFlag(string partNo)
         {
             SqlHelper.ExecuteDataTable("update Assembly247 set BoxFlag = true where PartNo = @PartNo and PrintFlag and not BoxFlag", "@PartNo", partNo);
         }
